@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace Exportppt
+{
+    static class Program
+    {
+        /// <summary>
+        /// The static constructor runs LanvaRia.Startup once, before Program is first used.
+        /// </summary>
+        static Program()
+        {
+            LanvaRia.Startup();
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using FileBox;
+using iTunes;
+using MultiLanguage;
+using System;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace FileBox
+{
+    public partial class FormPhoto : FormBaseSmall
+    {
+        static FormPhoto()
+        {
+            BelriniaSoft.Startup();
+        }
+
+        public FormPhoto()
+        {
+            this.components = null;
+            this.isLoaded = false;
+            this.InitializeComponent();
+        }
+
+        public FormPhoto(string[] pix, PhotoBox pb, string caption)
+        {
+            this.components = null;
+            this.isLoaded = false;
+            this.InitializeComponent();
+            this.pictures = pix;
+            this.photoBox = pb;
+            // An empty caption keeps the title set by InitializeComponent.
+            if (caption != "")
+            {
+                base.Text = caption;
+            }
+        }
+
+        private void FormPhoto_Load(object sender, EventArgs e)
+        {
+            // Runs on Load rather than in the constructor, so labels switch language just before
+            // the window first shows.
+            MyLang.ShowLanguage(this, null);
+        }
+    }
+}
