@@ -63,7 +63,7 @@ namespace CFileQueue
                 
                 // Same folder as the watcher's queue path, so records written here land where
                 // CFileChangedQueue listens.
-                return System.Windows.Forms.Application.StartupPath + "\\" + "PicQueue";                
+                return System.Windows.Forms.Application.StartupPath + "/" + "PicQueue";                
             }
         }
 
@@ -107,5 +107,16 @@ namespace CFileQueue
         }
 
         #endregion
+
+        /// <summary>
+        /// 把队列文件夹中的队列文件名称和文件属性存入QueueFileHash
+        /// </summary>
+        private void GetQueueFileList()
+        {
+            foreach (string queueFile in System.IO.Directory.GetFiles(queuefilepath))
+            {
+                QueueFileHash[System.IO.Path.GetFileName(queueFile)] = System.IO.File.GetAttributes(queueFile);
+            }
+        }
     }
 }

@@ -75,7 +75,7 @@ namespace CFileQueue
             // folder.
             get
             {
-                return Application.StartupPath + "\\PicQueue";
+                return Application.StartupPath + "/PicQueue";
             }
         }
 
@@ -139,6 +139,39 @@ namespace CFileQueue
             fswIntelligenceWarehousingCue.EnableRaisingEvents = true;//设置监视状态
         }
         #endregion
+
+        /// <summary>
+        /// 返回该空间类型的唯一实例，第一次调用时生成，监视队列文件存储路径
+        /// </summary>
+        /// <param name="SpaceType">空间类型标识</param>
+        public static CFileChangedQueue GetInstance(CImageDepict.SpaceType SpaceType)
+        {
+            lock (Mylockobj)
+            {
+                switch (SpaceType)
+                {
+                    case CImageDepict.SpaceType.MSNSpace:
+                        return FileChangeQueueMsnSpace ?? (FileChangeQueueMsnSpace = new CFileChangedQueue(SpaceType, queuefilepath));
+                    case CImageDepict.SpaceType.GoogleSpace:
+                        return FileChangeQueueGoogle ?? (FileChangeQueueGoogle = new CFileChangedQueue(SpaceType, queuefilepath));
+                    case CImageDepict.SpaceType.MSN:
+                        return FileChangeQueueMsn ?? (FileChangeQueueMsn = new CFileChangedQueue(SpaceType, queuefilepath));
+                    default:
+                        return FileChangeQueueOther ?? (FileChangeQueueOther = new CFileChangedQueue(SpaceType, queuefilepath));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 该空间类型的队列文件变化时通知上传图片
+        /// </summary>
+        private void fswIntelligenceWarehousingCue_Changed(object sender, System.IO.FileSystemEventArgs e)
+        {
+            if (e.Name == fswIntelligenceclassificationPathFile && QueueChanged != null)
+            {
+                QueueChanged(this, EventArgs.Empty);
+            }
+        }
     }
     #endregion
 }
