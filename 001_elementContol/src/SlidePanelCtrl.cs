@@ -663,6 +663,7 @@ namespace element.Contol
 					string _filepath=(string)filelist[0];
 					imageFileName=_filepath.Substring(_filepath.LastIndexOf("\\")+1);
 				}
+				timer1.Enabled=true;
 			}			
 			else
 			{
@@ -680,27 +681,27 @@ namespace element.Contol
 		private void SlidePanelCtrl_Load(object sender, System.EventArgs e)
 		{
 			string _path=Application.StartupPath;				
-			img = Image.FromFile(_path+"\\image\\slidectrl\\edit.bmp");
+			img = Image.FromFile(_path+"/image/slidectrl/edit.bmp");
 			lblBack.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\save2.bmp");
+			img = Image.FromFile(_path+"/image/slidectrl/save2.bmp");
 			lblSaveAs.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\bg.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/bg.gif");
 			this.BackgroundImage = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\turnleft.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/turnleft.gif");
 			lblTurnLeft.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\turnright.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/turnright.gif");
 			lblTurnRight.Image = img;	
-			img = Image.FromFile(_path+"\\image\\slidectrl\\previous.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/previous.gif");
 			lblPrevious.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\next.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/next.gif");
 			lblNext.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\zoomout.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/zoomout.gif");
 			lblZoomOut.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\zoomin.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/zoomin.gif");
 			lblZoomIn.Image = img;		
-			img = Image.FromFile(_path+"\\image\\slidectrl\\zoom100.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/zoom100.gif");
 			lblZoom100.Image = img;
-			img = Image.FromFile(_path+"\\image\\slidectrl\\fitscreen.gif");
+			img = Image.FromFile(_path+"/image/slidectrl/fitscreen.gif");
 			lblZoomFit.Image = img;    
 			lblPaste.Image=MultiLanguage.MyLang.GetImage("paste.png");	
 			lblDesktop.Image=MultiLanguage.MyLang.GetImage("wallpaper.png");	
@@ -735,7 +736,48 @@ namespace element.Contol
 		/// </summary>
 		public void loadThumbnail()
 		{
-        }
+			if(labels[0]==null)
+			{
+				for(int i=0;i<labels.Length;i++)
+				{
+					labels[i]=new Label();
+					labels[i].Cursor=Cursors.Hand;
+					labels[i].Location=new Point(824+i*34,11);
+					labels[i].Size=new Size(26,18);
+					labels[i].Click+=new System.EventHandler(this.lbls_Click);
+					this.Controls.Add(labels[i]);
+					labels[i].BringToFront();
+				}
+			}
+			// The slots show the pictures around the current one, from the first picture on.
+			int first=Math.Max(0,Math.Min(ActiveIndex-labels.Length/2,filelist.Count-labels.Length));
+			for(int i=0;i<labels.Length;i++)
+			{
+				int index=first+i;
+				if(index<filelist.Count)
+				{
+					if(thumbImage[index]==null)
+					{
+						using(Image photo=Image.FromFile(getfilepath(index)))
+						{
+							thumbImage[index]=new Bitmap(photo,labels[i].Size);
+						}
+					}
+					labels[i].Image=thumbImage[index];
+					labels[i].Tag=index.ToString();
+					if(index==ActiveIndex)
+					{
+						lblActiveShape.Location=new Point(labels[i].Left-2,labels[i].Top-2);
+					}
+				}
+				else
+				{
+					labels[i].Image=null;
+					labels[i].Tag="-1";
+				}
+			}
+			lblActiveShape.Visible=ActiveIndex>=0&&ActiveIndex<filelist.Count;
+		}
 		#endregion
 		#region	切换图像的方法
 		/// <summary>
