@@ -6,6 +6,8 @@ namespace Exportppt
 {
     public partial class FormMainForPPT : FormBaseSmall
     {
+        private string[] images;
+
         /// <summary>
         /// LanvaRia.Startup runs once, before the first FormMainForPPT is created.
         /// </summary>
@@ -41,6 +43,17 @@ namespace Exportppt
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// Exports the pictures to the presentation at the path in the box, showing the progress.
+        /// </summary>
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            using (FormProgress3 progress = new FormProgress3(textboxPath.Text, images))
+            {
+                progress.ShowDialog(this);
+            }
         }
 
         private void FormMainForPPT_FormClosed(object sender, FormClosedEventArgs e)

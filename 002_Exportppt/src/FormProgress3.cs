@@ -1,12 +1,21 @@
 using _galviVio.Manager;
 using iTunes;
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Exportppt
 {
     public partial class FormProgress3 : FormBaseSmall
     {
+        private Thread nowThreadId;
+        private CreatePPT f;
+        private bool backBool;
+        private string whatPath;
+        private string[] nameImage;
+        private string[] outName;
+        private int maximumImage1;
+
         static FormProgress3()
         {
             LanvaRia.Startup();
@@ -40,9 +49,30 @@ namespace Exportppt
             maximumImage1 = imageNames.Length;
         }
 
+        /// <summary>
+        /// Starts the export on the worker thread; each slide moves the progress bar, and the
+        /// window closes when the export ends.
+        /// </summary>
+        private void FormProgress3_Load(object sender, EventArgs e)
+        {
+            progressBar1.Maximum = maximumImage1;
+            f.FinallyASlide += delegate { BeginInvoke(new MethodInvoker(progressBar1.PerformStep)); };
+            nowThreadId = new Thread(delegate ()
+            {
+                f.CreatePresentation(whatPath, nameImage);
+                BeginInvoke(new MethodInvoker(Close));
+            });
+            nowThreadId.Start();
+        }
+
+        /// <summary>
+        /// Stops the export before its next slide, and waits for it while the window can still
+        /// take its messages.
+        /// </summary>
         private void FormProgress3_FormClosed(object sender, EventArgs e)
         {
-
+            f.Close();
+            nowThreadId.Join();
         }
     }
 }

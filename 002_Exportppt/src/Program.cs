@@ -11,5 +11,11 @@ namespace Exportppt
         {
             LanvaRia.Startup();
         }
+
+        [System.STAThread]
+        static void Main(string[] args)
+        {
+            Application.Run(new FormMainForPPT(args));
+        }
     }
 }

@@ -49,6 +49,35 @@ namespace _galviVio.Manager
             }
         }
 
+        /// <summary>
+        /// Makes the presentation: applies the template, adds a slide for each picture, in order,
+        /// holding the picture with an entry effect, and saves it to pptName. Once Close was
+        /// called it stops before the next slide and saves nothing.
+        /// </summary>
+        public void CreatePresentation(string pptName, string[] imageNames)
+        {
+            ApplicationClass application = new ApplicationClass();
+            Presentation presentation = application.Presentations.Add(MsoTriState.msoFalse);
+            presentation.ApplyTemplate(this.PPt_Template);
+            for (int i = 0; i < imageNames.Length && !this.isClosed; i++)
+            {
+                Slide slide = presentation.Slides.Add(i + 1, PpSlideLayout.ppLayoutBlank);
+                Shape picture = slide.Shapes.AddPicture(imageNames[i], MsoTriState.msoFalse, MsoTriState.msoTrue, 0, 0, 720, 540);
+                picture.AnimationSettings.EntryEffect = this.entryEffects[MyEffectRandom.Next(this.entryEffects.Length)];
+                if (this.FinallyASlide != null)
+                {
+                    this.FinallyASlide(this, EventArgs.Empty);
+                }
+            }
+            if (!this.isClosed)
+            {
+                presentation.SaveAs(pptName, PpSaveAsFileType.ppSaveAsPresentation, MsoTriState.msoFalse);
+                this.finish = true;
+            }
+            presentation.Close();
+            application.Quit();
+        }
+
         public void Close()
         {
             // Only sets a flag; nothing here stops work already running.
@@ -58,7 +87,7 @@ namespace _galviVio.Manager
         static CreatePPT()
         {
             // Runs once, before the first instance is created or any static member is used.
-            BelriniaSoft.Startup();
+            LanvaRia.Startup();
             // A fixed seed of 10 means every run picks the same sequence of entry effects; the
             // generator is static, so all instances share that one sequence.
             MyEffectRandom = new System.Random(10);
