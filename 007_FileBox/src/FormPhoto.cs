@@ -9,9 +9,13 @@ namespace FileBox
 {
     public partial class FormPhoto : FormBaseSmall
     {
+        private string[] pictures;
+        private PhotoBox photoBox;
+        private bool isLoaded;
+
         static FormPhoto()
         {
-            BelriniaSoft.Startup();
+            LanvaRia.Startup();
         }
 
         public FormPhoto()
@@ -40,6 +44,11 @@ namespace FileBox
             // Runs on Load rather than in the constructor, so labels switch language just before
             // the window first shows.
             MyLang.ShowLanguage(this, null);
+            foreach (string picture in this.pictures)
+            {
+                this.imageListPhotos.Images.Add(System.Drawing.Image.FromFile(picture));
+                this.listViewPhotos.Items.Add(System.IO.Path.GetFileName(picture), this.imageListPhotos.Images.Count - 1);
+            }
         }
     }
 }

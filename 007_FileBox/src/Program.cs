@@ -5,7 +5,12 @@ namespace FileBox {
         /// <summary>
         /// Runs once, before Program's static members are first used.
         /// </summary>
-        static Program() { BelriniaSoft.Startup();
+        static Program() { LanvaRia.Startup();
+        }
+
+        [System.STAThread]
+        static void Main(string[] args) {
+            Application.Run(new FormPhoto(args, new PhotoBox(), ""));
         }
     }
 }
