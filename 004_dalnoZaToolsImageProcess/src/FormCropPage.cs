@@ -1,44 +1,56 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using dalnoZa.Tools.ImageProcess;
+using dalnoZa.Tools;
 
+namespace dalnoZa.Tools.ImageProcess
+{
+	/// <summary>
+	/// Summary description for FormCropPage.
+	/// 
+	/// cropShapeMode:0~custom, 1~portrait 2~landscape
+	/// </summary>
+	public partial class FormCropPage : FormPageBase
+	{
+        int cropShapeMode;
 
-namespace dalnoZa.Tools.ImageProcess {
-    /// <summary>
-    /// Crop page form.
-    /// </summary>
-    public partial class FormCropPage: FormPageBase {
-        /// <summary>
-        /// Creates the crop page.
-        /// </summary>
-        public FormCropPage () {
+        static FormCropPage()
+        {
+            global::LanvaRia.Startup();
+        }
 
+        public FormCropPage()
+        {
+            // Starts in custom (free) shape until a radio button changes it.
+            cropShapeMode = 0;    //custom
+            cropViewer = null;
             //
             // Required for Windows Form Designer support
             //
-            int_crop = 0;
-            // int_crop starts at 0 and no selection form is attached until one is assigned.
-            imageselectionForm = null;
             InitializeComponent();
-            // Brought to front so the scroll panel is not hidden behind other controls.
-            pictureScrollPanel1.BringToFront ();
-            pictureScrollPanel1.SetActionButtonVisible (true);
+            pictureScrollPanel1.BringToFront();
+            pictureScrollPanel1.SetActionButtonVisible(true);
+            cropViewer.SetFormCropPage(this);
+            cropViewer.SetCropMode(true);
         }
 
-        private void CropOk_Click (object sender, System.EventArgs e) {
-            Close ();
+        PhotoCropViewer cropViewer;
+
+        private void buttonAction_Click(object sender, EventArgs e) {
+            this.Close();
         }
 
-        private void Crop_help_Click (object sender, System.EventArgs e) {
-            // Resets int_crop to 0.
-            int_crop = 0;
+        /// <summary>
+        /// CheckedChanged fires on uncheck as well, so this can run when another option is picked.
+        /// </summary>
+        private void rbCustom_CheckedChanged(object sender, EventArgs e) {
+            cropShapeMode = 0;
         }
 
-        private void Radiox_scroll_CheckedChanged (object sender, System.EventArgs e) {
-            // Choosing the scroll option sets int_crop to 1.
-            int_crop = 1;
+        /// <summary>
+        /// Sets portrait mode; nothing here sets landscape (2).
+        /// </summary>
+        private void radioButton1_CheckedChanged(object sender, EventArgs e) {
+            cropShapeMode = 1;
         }
     }
 }

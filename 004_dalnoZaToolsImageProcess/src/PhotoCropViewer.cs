@@ -10,6 +10,19 @@ namespace dalnoZa.Tools.ImageProcess {
     /// Image crop viewer.
     /// </summary>
     public partial class PhotoCropViewer : PhotoViewer {
+        /// <summary>
+        /// Runs once before any instance is built, so library startup has happened before the base
+        /// viewer is used.
+        /// </summary>
+        static PhotoCropViewer()
+        {
+            global::LanvaRia.Startup();
+        }
+
+        bool blCropChanged;
+        bool bCropping;
+        Bitmap modifiedBmp;
+        FormCropPage formcropPage;
 
         #region Public methods.
         /// <summary>

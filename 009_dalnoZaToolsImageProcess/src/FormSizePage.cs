@@ -5,8 +5,14 @@ using dalnoZa.Tools;
 
 namespace dalnoZa.Tools.ImageProcess
 {
-	public class FormSizePage : FormPageBase
+	public partial class FormSizePage : FormPageBase
 	{
+		int m_PicOrigWidth;
+		int m_PicOrigHeight;
+		float m_PicOrigRatio;
+		int m_iProportion;
+		System.Drawing.Bitmap m_displayPicObj;
+
 		public FormSizePage()
 		{
 			m_PicOrigWidth = 0;
