@@ -59,7 +59,7 @@ namespace LordaNia
     /// <summary>
     /// Runs once, before the first instance or static member of this type is used.
     /// </summary>
-    static BelriniaListView() => BelriniaSoft.Startup();
+    static BelriniaListView() => LanvaRia.Startup();
 
     [DllImport("user32.dll", SetLastError = true)]
     private static extern int GetScrollInfo(IntPtr hWnd, int nBar, ref BelriniaListView.SCROLLINFO lpsi);

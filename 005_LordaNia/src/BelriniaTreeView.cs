@@ -44,7 +44,7 @@ namespace LordaNia
     public const int WS_VSCROLL = 2097152;
     public const int WS_HSCROLL = 1048576;
 
-    static BelriniaTreeView() => BelriniaSoft.Startup();
+    static BelriniaTreeView() => LanvaRia.Startup();
 
     [DllImport("user32.dll", SetLastError = true)]
     private static extern int GetScrollInfo(IntPtr hWnd, int nBar, ref BelriniaTreeView.SCROLLINFO lpsi);

@@ -4,7 +4,7 @@ namespace LordaNia
 {
   public class DoubleBufferListView : ListView
   {
-    static DoubleBufferListView() => BelriniaSoft.Startup();
+    static DoubleBufferListView() => LanvaRia.Startup();
 
     /// <summary>
     /// Buffering painting reduces flicker while the list redraws during scrolling.

@@ -13,7 +13,7 @@ namespace LordaNia.Properties
     private static ResourceManager resourceMan;
     private static CultureInfo resourceCulture;
 
-    static Resources() => BelriniaSoft.Startup();
+    static Resources() => LanvaRia.Startup();
 
     internal Resources()
     {
