@@ -2,17 +2,6 @@ namespace Exportppt
 {
     partial class FormMainForPPT
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.labelNum = new System.Windows.Forms.Label();

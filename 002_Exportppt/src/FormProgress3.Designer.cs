@@ -2,17 +2,6 @@ namespace Exportppt
 {
     partial class FormProgress3
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.textboxPath = new System.Windows.Forms.TextBox();

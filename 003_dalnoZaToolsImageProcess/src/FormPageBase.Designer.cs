@@ -2,17 +2,6 @@ namespace dalnoZa.Tools.ImageProcess
 {
 	partial class FormPageBase
 	{
-		private System.ComponentModel.IContainer components = null;
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		private void InitializeComponent()
 		{
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();

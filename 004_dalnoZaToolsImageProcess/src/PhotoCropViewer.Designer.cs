@@ -1,16 +1,7 @@
 namespace dalnoZa.Tools.ImageProcess {
     partial class PhotoCropViewer {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
+        /// <summary>The viewer has no designed parts of its own.</summary>
         private void InitializeComponent() {
-            components = new System.ComponentModel.Container();
         }
     }
 }

@@ -2,17 +2,6 @@ namespace dalnoZa.Tools.ImageProcess
 {
 	partial class FormSizePage
 	{
-		private System.ComponentModel.IContainer components = null;
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		private void InitializeComponent()
 		{
 			this.pictureScrollPanel1 = new dalnoZa.Tools.ImageProcess.PictureScrollPanel();
