@@ -69,7 +69,7 @@ namespace LordaNia
     {
       if (this.myListView == null)
         return;
-      uint style = GetWindowLong(this.myListView.Handle, GWL_STYLE);
+      uint style = this.myListView.IsHandleCreated ? GetWindowLong(this.myListView.Handle, GWL_STYLE) : 0U;
       ScrollbarLayout.Apply(this, this.panel, this.myListView, this.vScrollbar, this.hScrollbar, (style & WS_VSCROLL) != 0U, (style & WS_HSCROLL) != 0U, this.scrollInfo);
     }
 
