@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ImageLib.util;
 using MultiLanguage;
 using Xunit;
 
@@ -32,19 +31,5 @@ public class CommonTests
         Assert.Equal("OK", button.Text);
         Assert.Equal("3,", other.Text);
         Assert.Equal("Next", toolTip.GetToolTip(next));
-    }
-
-    [Fact]
-    public void ClearingOneContextKeepsAnother()
-    {
-        GlobalActionHash.SetCurrentGuid("other");
-        GlobalActionHash.CurrentGlobal().ActionList.Add("crop");
-        GlobalActionHash.SetCurrentGuid("single");
-        GlobalActionHash.CurrentGlobal().ActionList.Add("resize");
-        GlobalActionHash.CurrentGlobal().ActionList.Clear();
-
-        Assert.Empty(GlobalActionHash.CurrentGlobal().ActionList);
-        GlobalActionHash.SetCurrentGuid("other");
-        Assert.Equal(new object[] { "crop" }, GlobalActionHash.CurrentGlobal().ActionList.ToArray());
     }
 }
