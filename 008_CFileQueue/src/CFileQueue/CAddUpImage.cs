@@ -86,11 +86,11 @@ namespace CFileQueue
                 this.ThisSpaceType = ThisKind;
 
                 thisFileQueuePath = Application.StartupPath + "\\" + "PicQueue";
-                // Data Source is the PicQueue folder path itself, the same one the watcher creates
-                // as a directory.
-                strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + queuefilepath;
+                // Data Source is this space's queue file in the PicQueue folder, the one
+                // CFileChangedQueue watches.
+                strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + queuefilepath + "/" + QueueFileName(ThisKind);
                 myConn = new OleDbConnection(strConn);
-                // The connection is opened here and kept in a field; this class never closes it.
+                // The connection is opened here and closed in finally, once the list is loaded.
                 myConn.Open();
 
                 // The table is created before GetQueueFileList runs, since that call fills it.
@@ -101,12 +101,32 @@ namespace CFileQueue
             }
             finally
             {
+                if (myConn != null)
+                    myConn.Close();
                 //解锁
                 Monitor.Exit(FileLockobj);
             }
         }
 
         #endregion
+
+        /// <summary>
+        /// 该空间类型的队列文件名，与CFileChangedQueue监视的文件相同
+        /// </summary>
+        private static string QueueFileName(CImageDepict.SpaceType SpaceType)
+        {
+            switch (SpaceType)
+            {
+                case CImageDepict.SpaceType.MSNSpace:
+                    return "MsnSpace.hdb";
+                case CImageDepict.SpaceType.GoogleSpace:
+                    return "GoogleSpace.hdb";
+                case CImageDepict.SpaceType.MSN:
+                    return "MSN.hdb";
+                default:
+                    return null;
+            }
+        }
 
         /// <summary>
         /// 把队列文件夹中的队列文件名称和文件属性存入QueueFileHash
