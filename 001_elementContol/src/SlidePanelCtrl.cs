@@ -223,6 +223,12 @@ namespace element.Contol
 				{
 					components.Dispose();
 				}
+				// The images that Load opened from files keep their files open until disposed.
+				foreach(Label label in new Label[]{lblBack,lblSaveAs,lblTurnLeft,lblTurnRight,lblPrevious,lblNext,lblZoomOut,lblZoomIn,lblZoom100,lblZoomFit})
+				{
+					if(label.Image!=null) label.Image.Dispose();
+				}
+				if(this.BackgroundImage!=null) this.BackgroundImage.Dispose();
 			}
 			base.Dispose( disposing );
 		}		
@@ -676,7 +682,8 @@ namespace element.Contol
 		#region Base
 		/// <summary>
 		/// Each image is loaded with Image.FromFile, which keeps the file open while the Image
-		/// lives. The field img is reused, so only the labels hold the images.
+		/// lives. The field img is reused, so only the labels hold the images, until Dispose
+		/// releases them.
 		/// </summary>
 		private void SlidePanelCtrl_Load(object sender, System.EventArgs e)
 		{
@@ -1066,6 +1073,7 @@ namespace element.Contol
         /// </summary>
         private void lblDesktop_Click(object sender, System.EventArgs e)
         {
+            Bitmap Bmp = null;
             try
             {
                 Microsoft.Win32.RegistryKey key = 
@@ -1079,7 +1087,7 @@ namespace element.Contol
                 // 开始处理图片	
                 string origFileName=(string)filelist[ActiveIndex];
                 //新建Bitmap图形
-                Bitmap Bmp = new Bitmap(origFileName);
+                Bmp = new Bitmap(origFileName);
                 //屏幕参数
                 int nMaxWidth  = Screen.PrimaryScreen.Bounds.Width;
                 int nMaxHeight = Screen.PrimaryScreen.Bounds.Height;
@@ -1099,11 +1107,14 @@ namespace element.Contol
                         nHeight = (nHeight * nMaxWidth) / nWidth;
                         nWidth = nMaxWidth;
                     }
-                    // The scaled copy replaces Bmp, and only the final Bitmap is disposed.
-                    Bmp = new Bitmap(Bmp, nWidth, nHeight);
+                    // The scaled copy replaces Bmp; the original is disposed, which frees its file.
+                    Bitmap scaled = new Bitmap(Bmp, nWidth, nHeight);
+                    Bmp.Dispose();
+                    Bmp = scaled;
                 }
                 //新建file,并写入数据
-                string tempStr = Environment.SystemDirectory + @"\5DFly_Wallpaper.bmp";
+                // The user's temporary folder: an ordinary user may not write to the system folder.
+                string tempStr = Path.GetTempPath() + "5DFly_Wallpaper.bmp";
                 Bmp.Save(tempStr, System.Drawing.Imaging.ImageFormat.Bmp); 
                 //根据file进行设置
                 int OpenOK = SystemParametersInfo(20, 1, tempStr, 0);
@@ -1117,6 +1128,8 @@ namespace element.Contol
             }
             catch                
             {
+                if (Bmp != null)
+                    Bmp.Dispose();
                 MessageBox.Show(MultiLanguage.MyLang.ReadEntry("f020","form"));
             }
         }
