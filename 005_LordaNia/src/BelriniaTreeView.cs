@@ -90,7 +90,7 @@ namespace LordaNia
 
     public override ContextMenuStrip ContextMenuStrip
     {
-      // Set-only; the getter still returns the UserControl's own menu, not the tree's.
+      get => this.myTreeView.ContextMenuStrip;
       set => this.myTreeView.ContextMenuStrip = value;
     }
 
