@@ -26,7 +26,7 @@ namespace CFileQueue
         /// <summary>
         /// 声明监视文件变化的对象
         /// </summary>
-        private System.IO.FileSystemWatcher fswIntelligenceWarehousingCue;
+        private System.IO.FileSystemWatcher queueWatcher;
 
         /// <summary>
         /// 存储传入的空间类型
@@ -59,12 +59,12 @@ namespace CFileQueue
         /// <summary>
         /// 监视队列文件存储路径
         /// </summary>
-        private string fswIntelligenceclassificationPath;
+        private string watchedPath;
 
         /// <summary>
         /// 存储文件名
         /// </summary>
-        private string fswIntelligenceclassificationPathFile;
+        private string watchedFileName;
 
         /// <summary>
         /// 队列文件存储路径
@@ -86,11 +86,11 @@ namespace CFileQueue
         /// 初始化构造函数,这里将队列文件变化后会执行的方法在类的构造函数中实现，做到改方法对调用该类实例的对象透明
         /// </summary>
         /// <param name="SpaceType">空间类型标识</param>
-        /// <param name="strFileClassAndHandlePath">文件控制器应该工作的路径</param>
-        private CFileChangedQueue(CImageDepict.SpaceType SpaceType, string strFileClassAndHandlePath)
+        /// <param name="watchedPath">文件控制器应该工作的路径</param>
+        private CFileChangedQueue(CImageDepict.SpaceType SpaceType, string watchedPath)
         {
             // The watched directory comes from the caller, not from queuefilepath.
-            this.fswIntelligenceclassificationPath = strFileClassAndHandlePath;
+            this.watchedPath = watchedPath;
 
             //根据传入的参数初始化监视对象，监视那个路径中的相关文件，如果不存在文件则创建
             //监视对象监视那些事件
@@ -99,44 +99,44 @@ namespace CFileQueue
                 //MSNSpace空间，监视MsnSpace.hdb
                 case CImageDepict.SpaceType.MSNSpace:
                     // Each space type maps to its own .hdb file name, one queue file per type.
-                    fswIntelligenceclassificationPathFile = "MsnSpace.hdb";
+                    watchedFileName = "MsnSpace.hdb";
                     break;
                 //Google空间，监视GoogleSpace.hdb
                 case CImageDepict.SpaceType.GoogleSpace:
-                    fswIntelligenceclassificationPathFile = "GoogleSpace.hdb";
+                    watchedFileName = "GoogleSpace.hdb";
                     break;
                 //上传Msn的方式MSN.hdb
                 case CImageDepict.SpaceType.MSN:
                     // Only three cases are mapped; OtherSpace, or any other value, leaves the file
                     // name null.
-                    fswIntelligenceclassificationPathFile = "MSN.hdb";
+                    watchedFileName = "MSN.hdb";
                     break;
             }
             // Stored so the change handler can tell which space's queue changed.
             ThisSpaceType = SpaceType;
 
             //生成一个文件系统监视对象
-            fswIntelligenceWarehousingCue = new System.IO.FileSystemWatcher();
+            queueWatcher = new System.IO.FileSystemWatcher();
 
             //如果监视对象将要生成的文件不存在创建该存储根目录
-            if (!System.IO.Directory.Exists(strFileClassAndHandlePath))
+            if (!System.IO.Directory.Exists(watchedPath))
             {
                 // Created before Path is assigned, because FileSystemWatcher rejects a directory
                 // that does not exist.
-                System.IO.Directory.CreateDirectory(strFileClassAndHandlePath);
+                System.IO.Directory.CreateDirectory(watchedPath);
             }//如果该文件夹或文件夹不存在创建该存储根目录
 
-            fswIntelligenceWarehousingCue.Path = strFileClassAndHandlePath;//监视该目录
+            queueWatcher.Path = watchedPath;//监视该目录
             // Size and LastWrite both change on a single write, so one save can fire Changed more
             // than once.
-            fswIntelligenceWarehousingCue.NotifyFilter = System.IO.NotifyFilters.FileName |
+            queueWatcher.NotifyFilter = System.IO.NotifyFilters.FileName |
                 System.IO.NotifyFilters.Size | System.IO.NotifyFilters.LastWrite;//监视事件类型，LastWrite 最后一次写入
             // The handler is attached before EnableRaisingEvents, so no event is raised without a
             // subscriber.
-            fswIntelligenceWarehousingCue.Changed += new System.IO.FileSystemEventHandler(fswIntelligenceWarehousingCue_Changed);
+            queueWatcher.Changed += new System.IO.FileSystemEventHandler(queueWatcher_Changed);
             // Events start here, inside the constructor, so a change can arrive before the caller
             // receives the instance.
-            fswIntelligenceWarehousingCue.EnableRaisingEvents = true;//设置监视状态
+            queueWatcher.EnableRaisingEvents = true;//设置监视状态
         }
         #endregion
 
@@ -165,9 +165,9 @@ namespace CFileQueue
         /// <summary>
         /// 该空间类型的队列文件变化时通知上传图片
         /// </summary>
-        private void fswIntelligenceWarehousingCue_Changed(object sender, System.IO.FileSystemEventArgs e)
+        private void queueWatcher_Changed(object sender, System.IO.FileSystemEventArgs e)
         {
-            if (e.Name == fswIntelligenceclassificationPathFile && QueueChanged != null)
+            if (e.Name == watchedFileName && QueueChanged != null)
             {
                 QueueChanged(this, EventArgs.Empty);
             }
