@@ -28,16 +28,16 @@ namespace Exportppt
             
         }
         /// <summary>
-        /// str must not be null, because its Length is read for the count label.
+        /// imageNames must not be null, because its Length is read for the count label.
         /// </summary>
-        public FormMainForPPT(string[] str)
+        public FormMainForPPT(string[] imageNames)
         {
              InitializeComponent();
-             images = str;
+             images = imageNames;
              textboxPath.Text = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + "Myppt.ppt";
              // The label shows the picture count followed by localized text, for example "3," plus
              // entry c041.
-             labelNum.Text = str.Length + "," + MultiLanguage.MyLang.ReadEntry("c041","Common1");
+             labelNum.Text = imageNames.Length + "," + MultiLanguage.MyLang.ReadEntry("c041","Common1");
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

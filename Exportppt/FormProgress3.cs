@@ -8,13 +8,13 @@ namespace Exportppt
 {
     public partial class FormProgress3 : FormBaseSmall
     {
-        private Thread nowThreadId;
-        private CreatePPT f;
+        private Thread exportThread;
+        private CreatePPT createPPT;
         private bool backBool;
-        private string whatPath;
-        private string[] nameImage;
+        private string pptName;
+        private string[] imageNames;
         private string[] outName;
-        private int maximumImage1;
+        private int imageCount;
 
         static FormProgress3()
         {
@@ -23,30 +23,29 @@ namespace Exportppt
 
         public FormProgress3()
         {
-            nowThreadId = null;
-            f = new CreatePPT();
+            exportThread = null;
+            createPPT = new CreatePPT();
             backBool = false;
             InitializeComponent();
 
         }
         /// <summary>
-        /// pptName becomes both the shown path and whatPath, so the two start out equal.
+        /// pptName becomes both the shown path and the export's path, so the two start out equal.
         /// </summary>
         public FormProgress3(string pptName, string[] imageNames)
         {
-            nowThreadId = null;
-            f = new CreatePPT();
+            exportThread = null;
+            createPPT = new CreatePPT();
 
             backBool = false;
             InitializeComponent();
             textboxPath.Text = pptName;
-            whatPath = pptName;
-            nameImage = imageNames;
-            int charLen = imageNames.Length;
-            // outName has one slot per image name, so its indexes line up with nameImage.
-            outName = new string[charLen];
-            // maximumImage1 holds the picture count, which is zero for an empty array.
-            maximumImage1 = imageNames.Length;
+            this.pptName = pptName;
+            this.imageNames = imageNames;
+            // outName has one slot per image name, so its indexes line up with imageNames.
+            outName = new string[imageNames.Length];
+            // imageCount holds the picture count, which is zero for an empty array.
+            imageCount = imageNames.Length;
         }
 
         /// <summary>
@@ -55,14 +54,14 @@ namespace Exportppt
         /// </summary>
         private void FormProgress3_Load(object sender, EventArgs e)
         {
-            progressBar1.Maximum = maximumImage1;
-            f.FinallyASlide += delegate { BeginInvoke(new MethodInvoker(progressBar1.PerformStep)); };
-            nowThreadId = new Thread(delegate ()
+            progressBar1.Maximum = imageCount;
+            createPPT.FinallyASlide += delegate { BeginInvoke(new MethodInvoker(progressBar1.PerformStep)); };
+            exportThread = new Thread(delegate ()
             {
-                f.CreatePresentation(whatPath, nameImage);
+                createPPT.CreatePresentation(pptName, imageNames);
                 BeginInvoke(new MethodInvoker(Close));
             });
-            nowThreadId.Start();
+            exportThread.Start();
         }
 
         /// <summary>
@@ -71,8 +70,8 @@ namespace Exportppt
         /// </summary>
         private void FormProgress3_FormClosed(object sender, EventArgs e)
         {
-            f.Close();
-            nowThreadId.Join();
+            createPPT.Close();
+            exportThread.Join();
         }
     }
 }
