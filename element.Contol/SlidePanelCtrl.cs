@@ -596,8 +596,7 @@ namespace element.Contol
 		/// <returns></returns>
 		private string getfilepath(int index)
 		{
-			string _filepath=(string)filelist[index];
-			return _filepath;
+			return (string)filelist[index];
 		}
 		/// <summary>
 		/// 设定文件的类型
@@ -727,11 +726,9 @@ namespace element.Contol
 		private ArrayList GetImageFiles(string imagePath)
 		{
 			ArrayList alFiles = new ArrayList();
-			string [] strSurfix = null;
-			foreach (string p_FilePatternx in p_FilePattern)
+			foreach (string pattern in p_FilePattern)
 			{
-				strSurfix=Directory.GetFiles(imagePath,p_FilePatternx);				
-				foreach (string s in strSurfix)
+				foreach (string s in Directory.GetFiles(imagePath,pattern))
 				{
 					alFiles.Add(s);
 				}
@@ -914,18 +911,18 @@ namespace element.Contol
 				if (trackBar.Value <= 100)
 				{
 					toolTip1.SetToolTip(trackBar, trackBar.Value + "%");
-					value=(decimal)trackBar.Value;
+					value=trackBar.Value;
 				}
 				else
 				{
 					// Above 100 each slider unit counts as 5 percent, so the slider's 10..200
 					// range maps to 10%..600%; slider 120 shows 200%.
 					toolTip1.SetToolTip(trackBar, (100 + (trackBar.Value - 100) * 5) + "%");
-					value=(decimal)(100 + (trackBar.Value - 100) * 5);
+					value=100 + (trackBar.Value - 100) * 5;
 				}
 				if(viewTrigger)
 				{
-					OnTrackBarValueChanged((decimal)value);
+					OnTrackBarValueChanged(value);
 				}
 			}
 			
@@ -950,7 +947,7 @@ namespace element.Contol
 						trackBar.Value = 100;
 					}
 					toolTip1.SetToolTip(trackBar, trackBar.Value + "%");
-					value=(decimal)trackBar.Value;
+					value=trackBar.Value;
 				}
 				else
 				{
@@ -963,11 +960,11 @@ namespace element.Contol
 						trackBar.Value = 200;
 					}
 					toolTip1.SetToolTip(trackBar, (100 + (trackBar.Value - 100) * 5) + "%");
-					value=(decimal)(100 + (trackBar.Value - 100) * 5);
+					value=100 + (trackBar.Value - 100) * 5;
 				}
 				if(viewTrigger)
 				{
-					OnTrackBarValueChanged((decimal)value);
+					OnTrackBarValueChanged(value);
 				}
 			}
 		}
@@ -990,7 +987,7 @@ namespace element.Contol
 			{
 				trackBar.Value = 100;
 				toolTip1.SetToolTip(trackBar, 100 + "%");
-				OnTrackBarValueChanged((decimal)100);
+				OnTrackBarValueChanged(100);
 			}
 		}
 		private void lblTurnLeft_Click(object sender, System.EventArgs e)
@@ -1021,16 +1018,16 @@ namespace element.Contol
 			if (trackBar.Value <= 100)
 			{
 				toolTip1.SetToolTip(trackBar, trackBar.Value + "%");
-				value=(decimal)trackBar.Value;
+				value=trackBar.Value;
 			}
 			else
 			{
 				toolTip1.SetToolTip(trackBar, (100 + (trackBar.Value - 100) * 5) + "%");
-				value=(decimal)(100 + (trackBar.Value - 100) * 5);
+				value=100 + (trackBar.Value - 100) * 5;
 			}
 			if(viewTrigger)
 			{
-				OnTrackBarValueChanged((decimal)value);
+				OnTrackBarValueChanged(value);
 			}
 		}
         private void lblZoomFit_Click(object sender, System.EventArgs e)
