@@ -12,14 +12,14 @@ namespace LordaNia
     /// Holds the handler given to the Scrolled event; it starts null, so nothing is called until a
     /// subscriber is attached.
     /// </summary>
-    private ScrollEventHandler scrollHandler = (ScrollEventHandler) null;
+    private ScrollEventHandler scrollHandler = null;
     private DrawListViewItemEventHandler drawItemHandler;
     private EventHandler itemActivateHandler;
     private ItemDragEventHandler itemDragHandler;
     private DrawListViewColumnHeaderEventHandler drawColumnHeaderHandler;
     private MouseEventHandler mouseDownHandler;
     private MouseEventHandler mouseUpHandler;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     public DoubleBufferListView myListView;
     private Panel panel;
     private CustomScrollbar vScrollbar;
@@ -45,10 +45,7 @@ namespace LordaNia
     private const int SIF_RANGE = 1;
     private const int SIF_POS = 4;
     private const int SIF_PAGE = 2;
-    /// <summary>
-    /// SIF_ALL is SIF_RANGE | SIF_PAGE | SIF_POS | SIF_TRACKPOS, so 1 + 2 + 4 + 16 = 23.
-    /// </summary>
-    private const int SIF_ALL = 23;
+    private const int SIF_ALL = SIF_RANGE | SIF_PAGE | SIF_POS | SIF_TRACKPOS;
     /// <summary>
     /// Window style bits tested against a GetWindowLong result to see whether the inner control
     /// shows its own scrollbar.

@@ -12,12 +12,12 @@ namespace LordaNia
     /// Holds the handler given to the Scrolled event; it starts null until a subscriber is
     /// attached.
     /// </summary>
-    private ScrollEventHandler scrollHandler = (ScrollEventHandler) null;
+    private ScrollEventHandler scrollHandler = null;
     private NodeLabelEditEventHandler afterLabelEditHandler;
     private NodeLabelEditEventHandler beforeLabelEditHandler;
     private TreeViewCancelEventHandler beforeSelectHandler;
     private MouseEventHandler mouseMoveHandler;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     public TreeView myTreeView;
     private Panel panel;
     private CustomScrollbar vScrollbar;
@@ -37,10 +37,7 @@ namespace LordaNia
     private const int SIF_RANGE = 1;
     private const int SIF_POS = 4;
     private const int SIF_PAGE = 2;
-    /// <summary>
-    /// SIF_ALL is SIF_RANGE | SIF_PAGE | SIF_POS | SIF_TRACKPOS, so 1 + 2 + 4 + 16 = 23.
-    /// </summary>
-    private const int SIF_ALL = 23;
+    private const int SIF_ALL = SIF_RANGE | SIF_PAGE | SIF_POS | SIF_TRACKPOS;
     public const int WS_VSCROLL = 2097152;
     public const int WS_HSCROLL = 1048576;
 

@@ -24,7 +24,7 @@ namespace LordaNia.Properties
     {
       get
       {
-        if (object.ReferenceEquals((object) LordaNia.Properties.Resources.resourceMan, (object) null))
+        if (object.ReferenceEquals(LordaNia.Properties.Resources.resourceMan, null))
           LordaNia.Properties.Resources.resourceMan = new ResourceManager("LordaNia.Properties.Resources", typeof (LordaNia.Properties.Resources).Assembly);
         return LordaNia.Properties.Resources.resourceMan;
       }
