@@ -25,13 +25,13 @@ namespace FileBox
             this.InitializeComponent();
         }
 
-        public FormPhoto(string[] pix, PhotoBox pb, string caption)
+        public FormPhoto(string[] pictures, PhotoBox photoBox, string caption)
         {
             this.components = null;
             this.isLoaded = false;
             this.InitializeComponent();
-            this.pictures = pix;
-            this.photoBox = pb;
+            this.pictures = pictures;
+            this.photoBox = photoBox;
             // An empty caption keeps the title set by InitializeComponent.
             if (caption != "")
             {

@@ -28,11 +28,11 @@ namespace dalnoZa.Tools.ImageProcess {
         /// <summary>
         /// Set the crop page form linked to this viewer.
         /// </summary>
-        /// <param name="Pagec">Form crop.</param>
-        public void SetFormCropPage(FormCropPage Pagec) {
+        /// <param name="page">Form crop.</param>
+        public void SetFormCropPage(FormCropPage page) {
             // Stores the page so the viewer is linked to its settings page; passing null clears
             // the link.
-            formcropPage = Pagec;
+            formcropPage = page;
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace dalnoZa.Tools.ImageProcess {
                 base.init2();
              // Adding the viewer to the container lets the container dispose it along with its
              // other components.
-             container.Add((IComponent) this);
+             container.Add(this);
           InitializeComponent ();
           // Set last, after the designer code.
           base.ToolName = "crop";
