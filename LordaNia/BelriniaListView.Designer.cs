@@ -65,7 +65,7 @@ namespace LordaNia
     private void listView_MouseUp(object sender, MouseEventArgs e) => this.MouseUp?.Invoke(this, e);
 
     /// <summary>Shows, sizes and sets the scroll bars to match the inner list's own.</summary>
-    private void sizeTree()
+    private void sizeList()
     {
       if (this.myListView == null)
         return;

@@ -82,13 +82,13 @@ namespace LordaNia
     /// <summary>
     /// A resize changes how many rows fit, so the scrollbars are laid out again.
     /// </summary>
-    protected override void OnResize(EventArgs e) => this.sizeTree();
+    protected override void OnResize(EventArgs e) => this.sizeList();
 
-    private void treeView_AfterExpand(object sender, TreeViewEventArgs e) => this.sizeTree();
+    private void treeView_AfterExpand(object sender, TreeViewEventArgs e) => this.sizeList();
 
-    private void treeView_AfterCollapse(object sender, TreeViewEventArgs e) => this.sizeTree();
+    private void treeView_AfterCollapse(object sender, TreeViewEventArgs e) => this.sizeList();
 
-    private void control_Changed(object sender, EventArgs e) => this.sizeTree();
+    private void control_Changed(object sender, EventArgs e) => this.sizeList();
 
     public override ContextMenuStrip ContextMenuStrip
     {
@@ -228,7 +228,7 @@ namespace LordaNia
     /// <summary>
     /// Mouse activity can change the content extent, so the scrollbars are recalculated.
     /// </summary>
-    private void listView_MouseEvent(object sender, MouseEventArgs e) => this.sizeTree();
+    private void listView_MouseEvent(object sender, MouseEventArgs e) => this.sizeList();
 
     /// <summary>
     /// Must match the Win32 SCROLLINFO layout field by field, and cbSize must be set to the struct
